@@ -5,6 +5,8 @@ using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 
+using MyLib;
+
 namespace asRandomWall_forMp4
 {
     class cBmpMaker

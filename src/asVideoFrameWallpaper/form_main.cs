@@ -15,6 +15,21 @@ namespace asRandomWall_forMp4
 {
 	public partial class form_main : Form
 	{
+		//タスクトレイのクリック操作
+		public enum TrayClickType
+		{
+			form,
+			change
+		}
+
+		//壁紙の描画方法
+		public enum DrawType
+		{
+			Center,
+			LR,
+			TB
+		}
+
 		[DllImport("user32", CallingConvention = CallingConvention.StdCall)]
 		public static extern int ShowScrollBar(IntPtr handle, int wBar, int bShow);
 
@@ -318,7 +333,7 @@ namespace asRandomWall_forMp4
 			DebugIO.dio.Out("notifyIcon1_MouseDown");
 			if (e.Button == MouseButtons.Left)
 			{
-				if ((int)cSystemData.GetData_System().TrayClickType == (int)TrayClickTypes.Open)
+				if ((int)cSystemData.GetData_System().TrayClickType == (int)TrayClickType.form)
 				{
 					openToolStripMenuItem_Click(sender, e);
 				}

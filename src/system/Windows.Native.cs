@@ -19,6 +19,14 @@ namespace Windows.Native
         WPSTYLE_MAX
     }
 
+    [StructLayout(LayoutKind.Sequential)]
+    public struct WALLPAPEROPT
+    {
+        public static readonly int SizeOf = Marshal.SizeOf(typeof(WALLPAPEROPT));
+        public int dwSize;
+        public WallPaperStyle dwStyle;
+    }
+
     [ComImport]
     [InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
     [Guid("f490eb00-1240-11d1-9888-006097deacf9")]
@@ -81,6 +89,18 @@ namespace Windows.Native
     #endregion
     #region COMPONENT.cs
 
+    public struct COMPONENTSOPT
+    {
+    }
+
+    public struct COMPONENT
+    {
+    }
+
+    public enum ComponentModify
+    {
+    }
+
     public enum CompType
     {
         HTMLDOC,
@@ -128,5 +148,16 @@ namespace Windows.Native
         SILENT = 0x0001
     }
     #endregion
+
+    public class shlobj
+    {
+        public static readonly Guid CLSID_ActiveDesktop = new Guid("75048700-EF1F-11D0-9888-006097DEACF9");
+
+        public static IActiveDesktop GetActiveDesktop()
+        {
+            Type typeActiveDesktop = Type.GetTypeFromCLSID(CLSID_ActiveDesktop);
+            return (IActiveDesktop)Activator.CreateInstance(typeActiveDesktop);
+        }
+    }
     #endregion
 }

@@ -1,0 +1,38 @@
+/* The stand-in desktop of Windows: the folder $HOME/.standin-desktop, where
+ * both wallpaper methods leave a copy of the image (wallpaper.bmp) and, from
+ * ActiveDesktop, its style (style: the WPSTYLE number). Method 1's style
+ * stays in the registry key Control Panel\Desktop, as on Windows. */
+#include <stdio.h>
+#include <stdlib.h>
+#include <sys/stat.h>
+
+int standin_desktop_set(const char *image, const char *style)
+{
+    char dir[4096], path[4200], buf[65536];
+    snprintf(dir, sizeof dir, "%s/.standin-desktop", getenv("HOME"));
+    mkdir(dir, 0755);
+
+    FILE *in = fopen(image, "rb");
+    if (!in)
+        return 0;
+    snprintf(path, sizeof path, "%s/wallpaper.bmp", dir);
+    FILE *out = fopen(path, "wb");
+    size_t n;
+    while (out && (n = fread(buf, 1, sizeof buf, in)) > 0)
+        fwrite(buf, 1, n, out);
+    fclose(in);
+    if (!out)
+        return 0;
+    fclose(out);
+
+    snprintf(path, sizeof path, "%s/style", dir);
+    remove(path);
+    if (style) {
+        FILE *f = fopen(path, "w");
+        if (!f)
+            return 0;
+        fputs(style, f);
+        fclose(f);
+    }
+    return 1;
+}
