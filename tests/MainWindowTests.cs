@@ -25,7 +25,9 @@ namespace asRandomWall.Tests
             cSystemData.GetData_List().PresetData = new ArrayList { preset };
             cSystemData.Save_List();
 
-XX, form.Text);
+            form = App.Start(fresh: false);
+            var presets = App.Get<ListView>(form, "lv_preset");
+            Assert.Equal("asVideoFrameWallpaper", form.Text);
             Assert.Equal("change!", App.Get<Button>(form, "btn_change").Text);
             Assert.Equal("stay in the tray when minimised", cLangs.strlist[16]);
             Assert.Equal(new[] { "saved" }, Names(presets));
