@@ -8,22 +8,9 @@
 
 int standin_desktop_set(const char *image, const char *style)
 {
-    char dir[4096], path[4200], buf[65536];
+    char dir[4096], path[4200], dest[4200], buf[65536];
     snprintf(dir, sizeof dir, "%s/.standin-desktop", getenv("HOME"));
     mkdir(dir, 0755);
-
-    FILE *in = fopen(image, "rb");
-    if (!in)
-        return 0;
-    snprintf(path, sizeof path, "%s/wallpaper.bmp", dir);
-    FILE *out = fopen(path, "wb");
-    size_t n;
-    while (out && (n = fread(buf, 1, sizeof buf, in)) > 0)
-        fwrite(buf, 1, n, out);
-    fclose(in);
-    if (!out)
-        return 0;
-    fclose(out);
 
     snprintf(path, sizeof path, "%s/style", dir);
     remove(path);
@@ -34,5 +21,22 @@ int standin_desktop_set(const char *image, const char *style)
         fputs(style, f);
         fclose(f);
     }
+
+    /* the image last, and whole at once */
+    FILE *in = fopen(image, "rb");
+    if (!in)
+        return 0;
+    snprintf(path, sizeof path, "%s/wallpaper.part", dir);
+    FILE *out = fopen(path, "wb");
+    size_t n;
+    while (out && (n = fread(buf, 1, sizeof buf, in)) > 0)
+        fwrite(buf, 1, n, out);
+    fclose(in);
+    if (!out)
+        return 0;
+    fclose(out);
+    snprintf(dest, sizeof dest, "%s/wallpaper.bmp", dir);
+    if (rename(path, dest))
+        return 0;
     return 1;
 }

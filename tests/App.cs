@@ -43,7 +43,7 @@ namespace asRandomWall.Tests
         }
 
         // raises a control's event as Windows Forms does (OnDragDrop, OnAfterLabelEdit, ...)
-        public static void Raise(Control control, string on, EventArgs e)
+        public static void Raise(object control, string on, EventArgs e)
         {
             control.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
             Application.DoEvents();

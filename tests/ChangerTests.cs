@@ -63,10 +63,9 @@ namespace asRandomWall.Tests
             Assert.False(File.Exists(child.Wallpaper));
         }
 
-        [Fact]
-        public void ChangeButtonSetsTheOneCheckedFileAndComesBackWhenTheChangerEnds()
+        // one checked red picture among an unchecked blue one, and a green one in an unchecked preset
+        static void SavePresets(Child child)
         {
-            var child = new Child();
             var files = new ArrayList
             {
                 new Dictionary<string, object> { { "check", false }, { "path", child.Picture("blue.png", Color.Blue) } },
@@ -77,14 +76,20 @@ namespace asRandomWall.Tests
             list.PresetData.Add(new Dictionary<string, object> { { "check", false }, { "name", "off" }, { "filedata", off } });
             list.PresetData.Add(new Dictionary<string, object> { { "check", true }, { "name", "on" }, { "filedata", files } });
             child.Save("list", list);
-            child.Save("window", new cSystemData.DataPackage_Window { FormBounds = new Rectangle(100, 100, 560, 330), lvhW1 = 100, lvhW2 = 200, splX = 180 });
+        }
+
+        [Fact]
+        public void ChangeButtonSetsTheOneCheckedFileAndComesBackWhenTheChangerEnds()
+        {
+            var child = new Child();
+            SavePresets(child);
             var p = child.Start();
             try
             {
                 for (int round = 0; round < 2; round++)
                 {
                     File.Delete(child.Wallpaper);
-                    Child.Pump(() => { Child.Xdotool("mousemove 130 120 click 1"); return File.Exists(child.Wallpaper); }, 20);
+                    Child.Pump(() => { Child.Xdotool("search --onlyvisible --name ^asVideoFrameWallpaper$ mousemove --window %1 30 20 click 1"); return File.Exists(child.Wallpaper); }, 20);
                     Assert.True(Near(Color.Red, child.WallpaperColor()));
                     Assert.Equal("3", File.ReadAllText(child.Style));  // the default draw type, LR
                 }
@@ -92,6 +97,56 @@ namespace asRandomWall.Tests
             finally
             {
                 p.Kill();
+                p.WaitForExit();
+            }
+        }
+
+        [Fact]
+        public void ChangesAtStartStartsMinimisedToTheTrayAndTheTrayClickChanges()
+        {
+            var child = new Child();
+            SavePresets(child);
+            child.Save("system", new cSystemData.DataPackage_System { isBootChange = true, isMiniBoot = true, isTaskTray = true, TrayClickType = (int)form_main.TrayClickType.change });
+            var p = child.Start();
+            try
+            {
+                Child.Pump(() => File.Exists(child.Wallpaper), 20);
+                Assert.True(Near(Color.Red, child.WallpaperColor()));
+                Child.Pump(() => Child.Xdotool("search --onlyvisible --name ^asVideoFrameWallpaper$") == "", 10);
+                Assert.Equal("", Child.Xdotool("search --onlyvisible --name ^asVideoFrameWallpaper$"));
+
+                File.Delete(child.Wallpaper);
+                Child.Pump(() => { Child.Xdotool("search --name ^panel$ mousemove --window %1 12 12 click 1"); return File.Exists(child.Wallpaper); }, 20);
+                Assert.True(Near(Color.Red, child.WallpaperColor()));
+            }
+            finally
+            {
+                p.Kill();
+                p.WaitForExit();
+            }
+        }
+    
+        [Fact]
+        public void MinimisingWithTheTrayOptionHidesTheWindowAndTheTrayClickOpensIt()
+        {
+            var child = new Child();
+            child.Save("system", new cSystemData.DataPackage_System { isTaskTray = true, TrayClickType = (int)form_main.TrayClickType.form });
+            var p = child.Start();
+            try
+            {
+                const string visible = "search --onlyvisible --name ^asVideoFrameWallpaper$";
+                Child.Pump(() => Child.Xdotool(visible) != "", 20);
+                Child.Xdotool(visible + " windowminimize");  // the window manager's minimise button
+                Child.Pump(() => Child.Xdotool(visible) == "", 10);
+                Assert.Equal("", Child.Xdotool(visible));
+
+                Child.Pump(() => { Child.Xdotool("search --name ^panel$ mousemove --window %1 12 12 click 1"); return Child.Xdotool(visible) != ""; }, 10);
+                Assert.NotEqual("", Child.Xdotool(visible));
+            }
+            finally
+            {
+                p.Kill();
+                p.WaitForExit();
             }
         }
     }

@@ -60,7 +60,7 @@ namespace asRandomWall.Tests
         public string Video(string color)
         {
             string path = Path.Combine(Work, "clip.mp4");
-            Process.Start("ffmpeg", $"-v error -y -f lavfi -i color=c={color}:s=64x48:d=2 -pix_fmt yuv420p \"{path}\"").WaitForExit();
+            Process.Start("ffmpeg", $"-v error -y -f lavfi -i color=c={color}:s=64x48:d=20 -pix_fmt yuv420p \"{path}\"").WaitForExit();
             return path;
         }
 
