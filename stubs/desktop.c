@@ -28,12 +28,14 @@ int standin_desktop_set(const char *image, const char *style)
         return 0;
     snprintf(path, sizeof path, "%s/wallpaper.part", dir);
     FILE *out = fopen(path, "wb");
+    if (!out) {
+        fclose(in);
+        return 0;
+    }
     size_t n;
-    while (out && (n = fread(buf, 1, sizeof buf, in)) > 0)
+    while ((n = fread(buf, 1, sizeof buf, in)) > 0)
         fwrite(buf, 1, n, out);
     fclose(in);
-    if (!out)
-        return 0;
     fclose(out);
     snprintf(dest, sizeof dest, "%s/wallpaper.bmp", dir);
     if (rename(path, dest))
