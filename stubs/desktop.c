@@ -12,15 +12,19 @@ int standin_desktop_set(const char *image, const char *style)
     snprintf(dir, sizeof dir, "%s/.standin-desktop", getenv("HOME"));
     mkdir(dir, 0755);
 
-    snprintf(path, sizeof path, "%s/style", dir);
-    remove(path);
+    /* the style whole at once too, so that it is never seen missing */
+    snprintf(path, sizeof path, "%s/style.part", dir);
+    snprintf(dest, sizeof dest, "%s/style", dir);
     if (style) {
         FILE *f = fopen(path, "w");
         if (!f)
             return 0;
         fputs(style, f);
         fclose(f);
-    }
+        if (rename(path, dest))
+            return 0;
+    } else
+        remove(dest);
 
     /* the image last, and whole at once */
     FILE *in = fopen(image, "rb");

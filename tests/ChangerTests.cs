@@ -89,7 +89,7 @@ namespace asRandomWall.Tests
                 for (int round = 0; round < 2; round++)
                 {
                     File.Delete(child.Wallpaper);
-                    Child.Pump(() => { Child.Xdotool("search --onlyvisible --name ^asVideoFrameWallpaper$ mousemove --window %1 30 20 click 1"); return File.Exists(child.Wallpaper); }, 20);
+                    Child.Pump(() => { if (File.Exists(child.Wallpaper)) return true; Child.Xdotool("search --onlyvisible --name ^asVideoFrameWallpaper$ mousemove --window %1 30 20 click 1"); return false; }, 20);
                     Assert.True(Near(Color.Red, child.WallpaperColor()));
                     Assert.Equal("3", File.ReadAllText(child.Style));  // the default draw type, LR
                 }
@@ -115,7 +115,7 @@ namespace asRandomWall.Tests
 
                 // minimised into the tray: its icon is there to click
                 File.Delete(child.Wallpaper);
-                Child.Pump(() => { Child.Xdotool("search --name ^panel$ mousemove --window %1 12 12 click 1"); return File.Exists(child.Wallpaper); }, 20);
+                Child.Pump(() => { if (File.Exists(child.Wallpaper)) return true; Child.Xdotool("search --name ^panel$ mousemove --window %1 12 12 click 1"); return false; }, 20);
                 Assert.True(Near(Color.Red, child.WallpaperColor()));
             }
             finally
