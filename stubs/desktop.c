@@ -4,34 +4,19 @@
  * stays in the registry key Control Panel\Desktop, as on Windows. */
 #include <stdio.h>
 #include <stdlib.h>
+#include <string.h>
 #include <sys/stat.h>
 
-int standin_desktop_set(const char *image, const char *style)
+/* copies in to dir/name whole at once: into name.part, then renamed over
+ * name, so that it is never seen missing or half written */
+static int put(const char *dir, const char *name, FILE *in)
 {
-    char dir[4096], path[4200], dest[4200], buf[65536];
-    snprintf(dir, sizeof dir, "%s/.standin-desktop", getenv("HOME"));
-    mkdir(dir, 0755);
-
-    /* the style whole at once too, so that it is never seen missing */
-    snprintf(path, sizeof path, "%s/style.part", dir);
-    snprintf(dest, sizeof dest, "%s/style", dir);
-    if (style) {
-        FILE *f = fopen(path, "w");
-        if (!f)
-            return 0;
-        fputs(style, f);
-        fclose(f);
-        if (rename(path, dest))
-            return 0;
-    } else
-        remove(dest);
-
-    /* the image last, and whole at once */
-    FILE *in = fopen(image, "rb");
+    char part[4200], dest[4200], buf[65536];
     if (!in)
         return 0;
-    snprintf(path, sizeof path, "%s/wallpaper.part", dir);
-    FILE *out = fopen(path, "wb");
+    snprintf(part, sizeof part, "%s/%s.part", dir, name);
+    snprintf(dest, sizeof dest, "%s/%s", dir, name);
+    FILE *out = fopen(part, "wb");
     if (!out) {
         fclose(in);
         return 0;
@@ -41,8 +26,21 @@ int standin_desktop_set(const char *image, const char *style)
         fwrite(buf, 1, n, out);
     fclose(in);
     fclose(out);
-    snprintf(dest, sizeof dest, "%s/wallpaper.bmp", dir);
-    if (rename(path, dest))
+    return rename(part, dest) == 0;
+}
+
+int standin_desktop_set(const char *image, const char *style)
+{
+    char dir[4096], path[4200];
+    snprintf(dir, sizeof dir, "%s/.standin-desktop", getenv("HOME"));
+    mkdir(dir, 0755);
+
+    snprintf(path, sizeof path, "%s/style", dir);
+    if (!style)
+        remove(path);
+    else if (!put(dir, "style", fmemopen((void *)style, strlen(style), "r")))
         return 0;
-    return 1;
+
+    /* the image last */
+    return put(dir, "wallpaper.bmp", fopen(image, "rb"));
 }

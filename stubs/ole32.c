@@ -3,6 +3,7 @@
  * src/system/Windows.Native.cs) puts its wallpaper on the stand-in desktop
  * (desktop.c); WshShell (IWshRuntimeLibrary in stubs/) writes shortcuts as
  * plain text files. */
+#include <iconv.h>
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -66,22 +67,15 @@ static void *New(size_t size, method *vtbl, const GUID *iid)
 /* UTF-16 from the marshaller, as UTF-8 */
 static void utf8(const uint16_t *w, char *s, size_t size)
 {
-    size_t n = 0;
-    for (; w && *w && n + 4 < size; w++) {
-        uint32_t c = *w;
-        if (c >= 0xD800 && c < 0xDC00 && w[1] >= 0xDC00 && w[1] < 0xE000)
-            c = 0x10000 + ((c - 0xD800) << 10) + (*++w - 0xDC00);
-        if (c < 0x80)
-            s[n++] = c;
-        else if (c < 0x800)
-            s[n++] = 0xC0 | c >> 6, s[n++] = 0x80 | (c & 0x3F);
-        else if (c < 0x10000)
-            s[n++] = 0xE0 | c >> 12, s[n++] = 0x80 | (c >> 6 & 0x3F), s[n++] = 0x80 | (c & 0x3F);
-        else
-            s[n++] = 0xF0 | c >> 18, s[n++] = 0x80 | (c >> 12 & 0x3F),
-            s[n++] = 0x80 | (c >> 6 & 0x3F), s[n++] = 0x80 | (c & 0x3F);
-    }
-    s[n] = 0;
+    size_t in = 0, out = size - 1;
+    while (w && w[in])
+        in++;
+    in *= sizeof *w;
+    char *from = (char *)w, *to = s;
+    iconv_t cd = iconv_open("UTF-8", "UTF-16LE");
+    iconv(cd, &from, &in, &to, &out);
+    iconv_close(cd);
+    *to = 0;
 }
 
 /* ActiveDesktop */
