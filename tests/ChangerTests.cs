@@ -29,7 +29,7 @@ namespace asRandomWall.Tests
         public void PictureWithSystemParametersInfoSetsEachDrawTypesRegistryValues()
         {
             var child = new Child();
-            var red = child.Picture("red.png", Color.Red);
+            var red = child.Picture("RED.PNG", Color.Red);  // an upper-case extension, as cameras write
             var styles = new Dictionary<form_main.DrawType, string> { { form_main.DrawType.Center, "0" }, { form_main.DrawType.LR, "4" }, { form_main.DrawType.TB, "3" } };
             foreach (var style in styles)
             {
@@ -55,10 +55,14 @@ namespace asRandomWall.Tests
         [InlineData("missing.png", "/usr/bin/ffmpeg")]
         [InlineData("clip.mp4", "")]
         [InlineData("clip.mp4", "/nowhere/ffmpeg")]
+        [InlineData("broken.mp4", "/usr/bin/ffmpeg")]  // ffmpeg gives no duration
+        [InlineData("live.mkv", "/usr/bin/ffmpeg")]    // Duration: N/A
         public void NoWallpaperButTheMainWindowIsStillTold(string file, string ffmpeg)
         {
             var child = new Child();
-            child.Video("blue");
+            var clip = child.Video("blue");
+            File.WriteAllText(Path.Combine(child.Work, "broken.mp4"), "not a video");
+            System.Diagnostics.Process.Start("ffmpeg", $"-v error -i \"{clip}\" -c copy -live 1 \"{Path.Combine(child.Work, "live.mkv")}\"").WaitForExit();
             Change(child, Path.Combine(child.Work, file), ffmpeg, 0, 0);
             Assert.False(File.Exists(child.Wallpaper));
         }

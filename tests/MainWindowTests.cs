@@ -70,8 +70,8 @@ namespace asRandomWall.Tests
             var files = App.Get<ListView>(form, "lv_file");
             App.Click(form, "btn_preset_new");
             App.Get<ListView>(form, "lv_preset").Items[0].Selected = true;
-            App.Drop(form, "/p/a.png", "/p/notes.txt", "/p/b.mp4");
-            Assert.Equal(new[] { "a.png", "b.mp4" }, Names(files));
+            App.Drop(form, "/p/a.png", "/p/notes.txt", "/p/b.mp4", "/p/C.JPG");
+            Assert.Equal(new[] { "a.png", "b.mp4", "C.JPG" }, Names(files));
             Assert.All(files.Items.Cast<ListViewItem>(), i => Assert.True(i.Checked));
 
             var filedata = (ArrayList)((Dictionary<string, object>)cSystemData.GetData_List().PresetData[0])["filedata"];
@@ -82,8 +82,8 @@ namespace asRandomWall.Tests
 
             files.Items[0].Selected = true;
             App.Click(form, "btn_file_delete");
-            Assert.Equal(new[] { "b.mp4" }, Names(files));
-            Assert.Equal("/p/b.mp4", ((Dictionary<string, object>)filedata.Cast<object>().Single())["path"]);
+            Assert.Equal(new[] { "b.mp4", "C.JPG" }, Names(files));
+            Assert.Equal(new[] { "/p/b.mp4", "/p/C.JPG" }, filedata.Cast<Dictionary<string, object>>().Select(f => (string)f["path"]));
             form.Close();
         }
 

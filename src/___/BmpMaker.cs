@@ -66,11 +66,17 @@ namespace asRandomWall_forMp4
 
                     //動画時間を取得
                     int a = errMsg.IndexOf("Duration:");
-                    int b = errMsg.IndexOf(".", a);
-                    string time = errMsg.Substring(a, b - a).Replace("Duration: ", "");
+                    int b = a < 0 ? -1 : errMsg.IndexOf(".", a);
+                    string time = b < 0 ? "" : errMsg.Substring(a, b - a).Replace("Duration: ", "");
                     DebugIO.dio.Out(time);
-                    //動画時間を秒に変更
-                    TimeSpan ts = TimeSpan.Parse(time);
+                    //動画時間を秒に変更(読めなかったら抜ける)
+                    TimeSpan ts;
+                    if (!TimeSpan.TryParse(time, out ts))
+                    {
+                        MessageBox.Show("the video's duration can not be read");
+
+                        return "";
+                    }
                     double sum = ts.TotalSeconds;
                     //ランダムに動画の時間を指定する
                     var rand = new Random();

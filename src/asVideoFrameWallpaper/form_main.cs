@@ -232,7 +232,7 @@ namespace asRandomWall_forMp4
 		{
 			foreach (GF.EXTDATA edata in GF.aWhiteExt)
 			{
-				if (Path.GetExtension(_path) == edata.ext)
+				if (string.Equals(Path.GetExtension(_path), edata.ext, StringComparison.OrdinalIgnoreCase))
 				{
 					return true;
 				}

@@ -50,7 +50,7 @@ namespace asRandomWall_forMp4
         {
             foreach (EXTDATA edata in aWhiteExt)
             {
-                if (Path.GetExtension(_path) == edata.ext)
+                if (string.Equals(Path.GetExtension(_path), edata.ext, StringComparison.OrdinalIgnoreCase))
                 {
                     return edata.type;
                 }

@@ -64,7 +64,7 @@ namespace asRandomWall_forMp4
         // データをシリアライズして保存する
         public static void Save<DPType>(ref DPType _dp, string _pathabs)
         {
-            Directory.CreateDirectory(SaveDir);
+            Directory.CreateDirectory(Path.GetDirectoryName(_pathabs));
             using (FileStream fs = new FileStream(_pathabs, FileMode.Create, FileAccess.Write))
             {
                 BinaryFormatter bf = new BinaryFormatter();
