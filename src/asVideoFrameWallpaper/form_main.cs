@@ -105,7 +105,7 @@ namespace asRandomWall_forMp4
 			base.WndProc(ref m);
 		}
 
-		private void ReserveSase()
+		private void ReserveSave()
 		{
 			if(EventThrough) { return; }
 
@@ -379,7 +379,7 @@ namespace asRandomWall_forMp4
 			}
 			else if (WindowState == FormWindowState.Normal)
 			{
-				ReserveSase();
+				ReserveSave();
 			}
 		}
 
@@ -389,7 +389,7 @@ namespace asRandomWall_forMp4
 			DebugIO.dio.Out("form_main_Move");
 			if (WindowState == FormWindowState.Normal)
 			{
-				ReserveSase();
+				ReserveSave();
 			}
 		}
 
@@ -414,7 +414,7 @@ namespace asRandomWall_forMp4
 				pData["check"] = false;
 			}
 
-			ReserveSase();
+			ReserveSave();
 		}
 
 		//選択Index変更
@@ -461,7 +461,7 @@ namespace asRandomWall_forMp4
 				MyLib.DebugIO.dio.Out(ex.ToString());
 			}
 
-			ReserveSase();
+			ReserveSave();
 		}
 
 		//横スクロールバー非表示
@@ -476,7 +476,7 @@ namespace asRandomWall_forMp4
 		//カラム幅が変わったら保存予約
 		private void lv_file_ColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
 		{
-			ReserveSase();
+			ReserveSave();
 		}
 
 
@@ -499,7 +499,7 @@ namespace asRandomWall_forMp4
 				fData["check"] = false;
 			}
 
-			ReserveSase();
+			ReserveSave();
 		}
 
 
@@ -555,7 +555,7 @@ namespace asRandomWall_forMp4
 				lv_file.Columns[0].Width = -2;
 			}
 
-			ReserveSase();
+			ReserveSave();
 		}
 		//ファイルリスト------↑
 		//ListView関連---------------------------↑
@@ -663,7 +663,7 @@ namespace asRandomWall_forMp4
 			//表示を更新
 			UpdateFileList(lv_preset.SelectedItems[0].Index);
 
-			ReserveSase();
+			ReserveSave();
 		}
 
 		//ボタン-----------------------------↑
@@ -671,7 +671,7 @@ namespace asRandomWall_forMp4
 		//スプリットコンテナ---------------------------↓
 		private void splitContainer1_SplitterMoved(object sender, SplitterEventArgs e)
 		{
-			ReserveSase();
+			ReserveSave();
 		}
 
 
@@ -721,7 +721,7 @@ namespace asRandomWall_forMp4
 				}
 			}
 
-			ReserveSase();
+			ReserveSave();
 		}
 		//プリセット削除
 		private void DeletePreset()
@@ -738,7 +738,7 @@ namespace asRandomWall_forMp4
 
 			//プリセットリストにも反映
 			lv_preset.Items.Remove(lv_preset.SelectedItems[0]);
-			ReserveSase();
+			ReserveSave();
 		}
 
 		//ファイル表示更新
@@ -885,10 +885,10 @@ namespace asRandomWall_forMp4
 			cSystemData.DataPackage_System system = cSystemData.GetData_System();
 
 			//チェックされているプリセットのチェックされているファイル数配列
-			ArrayList armycountarray = GetPresetsFileCountArray(true);
+			ArrayList countarray = GetPresetsFileCountArray(true);
 
 			//全部ゼロなら
-			if(GetPresetsFileCountAll(armycountarray) == 0)
+			if(GetPresetsFileCountAll(countarray) == 0)
 			{
 				btn_change.Enabled = true;
 				return;
@@ -897,11 +897,11 @@ namespace asRandomWall_forMp4
 
 			//ファイル抽選
 			int preindex = 0;
-			string spath = GetRandFilePath(armycountarray, ref preindex);
+			string spath = GetRandFilePath(countarray, ref preindex);
 
 
 			//ボタン押しとけ
-			PauseChengeButton(60000);
+			PauseChangeButton(60000);
 
 
 			//起動
@@ -923,7 +923,7 @@ namespace asRandomWall_forMp4
 		}
 
 		//プログレスバー停止
-		private void PauseChengeButton(int _ms)
+		private void PauseChangeButton(int _ms)
 		{
 			btn_change.Enabled = false;
 
@@ -1014,27 +1014,27 @@ namespace asRandomWall_forMp4
 			var shell = new IWshRuntimeLibrary.WshShell();
 
 			//ショートカットの作成
-			IWshRuntimeLibrary.IWshShortcut shortCat = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(path);
+			IWshRuntimeLibrary.IWshShortcut shortcut = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(path);
 
 
 			//リンク先
-			shortCat.TargetPath = appPath;
+			shortcut.TargetPath = appPath;
 			//起動時の引数
-			shortCat.Arguments = "";
+			shortcut.Arguments = "";
 			//作業ディレクトリ
-			shortCat.WorkingDirectory = Application.StartupPath;
+			shortcut.WorkingDirectory = Application.StartupPath;
 			//ウィンドウ状態は通常。 1:通常の大きさ、3:最大化、7:最小化
-			shortCat.WindowStyle = 1;
+			shortcut.WindowStyle = 1;
 			//説明
-			shortCat.Description = "";
+			shortcut.Description = "";
 			//アイコンファイルの指定
-			shortCat.IconLocation = Application.ExecutablePath + ",0";
+			shortcut.IconLocation = Application.ExecutablePath + ",0";
 			//ショートカットを作成
-			shortCat.Save();
+			shortcut.Save();
 
 
 			//解放
-			System.Runtime.InteropServices.Marshal.FinalReleaseComObject(shortCat);
+			System.Runtime.InteropServices.Marshal.FinalReleaseComObject(shortcut);
 			System.Runtime.InteropServices.Marshal.FinalReleaseComObject(shell);
 		}
 
