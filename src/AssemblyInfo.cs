@@ -9,7 +9,7 @@ namespace asRandomWall_forMp4
 
         public static string GetProductName()
         {
-            return ((AssemblyProductAttribute)Attribute.GetCustomAttribute(Asm, typeof(AssemblyProductAttribute))).Product; ;
+            return ((AssemblyProductAttribute)Attribute.GetCustomAttribute(Asm, typeof(AssemblyProductAttribute))).Product;
         }
 
         public static string GetVersion()

@@ -36,10 +36,10 @@ namespace asRandomWall_forMp4
             this.check_startup.Checked = data.isRegistStartUp;
             this.check_tray.Checked = data.isTaskTray;
             this.check_miniboot.Checked = data.isMiniBoot;
-            this.rad_open.Checked = data.TrayClickType == (int)form_main.TrayClickType.form ? true : false;
-            this.rad_change.Checked = data.TrayClickType == (int)form_main.TrayClickType.change ? true : false;
-            this.rad_act.Checked = data.FuncType == 0 ? true : false;
-            this.rad_api.Checked = data.FuncType == 1 ? true : false;
+            this.rad_open.Checked = data.TrayClickType == (int)form_main.TrayClickType.form;
+            this.rad_change.Checked = data.TrayClickType == (int)form_main.TrayClickType.change;
+            this.rad_act.Checked = data.FuncType == 0;
+            this.rad_api.Checked = data.FuncType == 1;
 
             for (int i = 0; i < (int)DrawType.Max; i++)
             {
@@ -75,7 +75,7 @@ namespace asRandomWall_forMp4
 
         private void btn_cancel_Click(object sender, EventArgs e)
         {
-            this.retobj[0] = (int)0;
+            this.retobj[0] = 0;
             this.Close();
         }
 
@@ -102,7 +102,7 @@ namespace asRandomWall_forMp4
 
             cSystemData.Save_System();
             //閉じる
-            this.retobj[0] = (int)1;
+            this.retobj[0] = 1;
             this.Close();
         }
 
@@ -127,7 +127,7 @@ namespace asRandomWall_forMp4
 
             for (int i = 0; i < (int)DrawType.Max; i++)
             {
-                this.cb_draw.Items[i] = cLangs.strlist[(25) + i];
+                this.cb_draw.Items[i] = cLangs.strlist[25 + i];
             }
 
         }

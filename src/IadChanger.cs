@@ -115,19 +115,19 @@ namespace asRandomWall_forMp4
                 {
                     case (int)form_main.DrawType.Center:
                         //画面中央描画
-                        _rk.SetValue("WallpaperStyle", ((int)0).ToString());
-                        _rk.SetValue("TileWallpaper", ((int)0).ToString());
+                        _rk.SetValue("WallpaperStyle", "0");
+                        _rk.SetValue("TileWallpaper", "0");
                         break;
                     case (int)form_main.DrawType.LR:
                         //横並べ描画
-                        _rk.SetValue("WallpaperStyle", ((int)4).ToString());
-                        _rk.SetValue("TileWallpaper", ((int)0).ToString());
+                        _rk.SetValue("WallpaperStyle", "4");
+                        _rk.SetValue("TileWallpaper", "0");
 
                         break;
                     case (int)form_main.DrawType.TB:
                         //縦並べ描画
-                        _rk.SetValue("WallpaperStyle", ((int)3).ToString());
-                        _rk.SetValue("TileWallpaper", ((int)0).ToString());
+                        _rk.SetValue("WallpaperStyle", "3");
+                        _rk.SetValue("TileWallpaper", "0");
                         break;
                     default:
 

@@ -333,7 +333,7 @@ namespace asRandomWall_forMp4
 			DebugIO.dio.Out("notifyIcon1_MouseDown");
 			if (e.Button == MouseButtons.Left)
 			{
-				if ((int)cSystemData.GetData_System().TrayClickType == (int)TrayClickType.form)
+				if (cSystemData.GetData_System().TrayClickType == (int)TrayClickType.form)
 				{
 					openToolStripMenuItem_Click(sender, e);
 				}
