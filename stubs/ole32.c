@@ -101,12 +101,12 @@ static int32_t SetWallpaperOptions(ActiveDesktop *self, WALLPAPEROPT *opt, int r
     return S_OK;
 }
 
-/* IUnknown, then IActiveDesktop's 19 methods and the last overload */
-static method ActiveDesktopVtbl[23] = {
+/* IUnknown, then IActiveDesktop's 19 methods */
+static method ActiveDesktopVtbl[22] = {
     (method)QueryInterface, (method)AddRef, (method)Release,
     (method)ApplyChanges, NotImpl, (method)SetWallpaper, NotImpl, (method)SetWallpaperOptions,
     NotImpl, NotImpl, NotImpl, NotImpl, NotImpl, NotImpl, NotImpl, NotImpl, NotImpl, NotImpl,
-    NotImpl, NotImpl, NotImpl, NotImpl, NotImpl,
+    NotImpl, NotImpl, NotImpl, NotImpl,
 };
 
 /* WshShell's shortcut */

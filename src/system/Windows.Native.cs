@@ -1,8 +1,5 @@
 using System;
-using System.Resources;
 using System.Runtime.InteropServices;
-using System.Windows.Forms;
-using System.Security.Cryptography.X509Certificates;
 using System.Text;
 
 namespace Windows.Native
@@ -83,8 +80,6 @@ namespace Windows.Native
         int GetDesktopItemBySource(
             [MarshalAs(UnmanagedType.LPWStr)] String pwszSource,
             ref COMPONENT pcomp, int dwReserved);
-
-        void SetWallpaperOptions(object stretch, int v);
     }
     #endregion
     #region COMPONENT.cs
